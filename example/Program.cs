@@ -18,9 +18,10 @@ public static class Program
     {
         var presets = new GameObject().AddComponent<PresetsController>();
         var colorFields = typeof(PresetsController.ColorPreset).GetFields().Where(f => f.FieldType == typeof(Color)).ToArray();
-        presets.colorPresets = Enumerable.Range(0, 8).Select(i => new PresetsController.ColorPreset()).ToArray();
+        presets.colorPresets = new PresetsController.ColorPreset[8];
         for (int i = 0; i < 8; i++)
         {
+            presets.colorPresets[i] = new PresetsController.ColorPreset();
             for (int j = 0; j < colorFields.Length; j++)
             {
                 colorFields[j].SetValue(presets.colorPresets[i], new Color(i / 7f, j / 6f, 0.5f));

@@ -53,7 +53,7 @@ namespace UnityEngine
         /// </summary>
         public void SendMessage(string methodName)
         {
-            foreach (var component in components.ToArray())
+            foreach (var component in components)
             {
                 component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
             }
