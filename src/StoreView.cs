@@ -30,7 +30,8 @@ public class StoreView : MonoBehaviour
 			return;
 
 		for (int i = 0; i < items.Count; i++) {
-			Destroy (items [i]);
+			Destroy (items [i].gameObject);
 		}
+		items.Clear ();
 	}
 }
